@@ -28,15 +28,11 @@ public class Playanimation: MonoBehaviour {
     }
 
     public void OnGUI() {
-        // Both arrays are rebuilt on every OnGUI call, so labels and clip names set in the
-        // Inspector are replaced by null entries each frame.
-        ButtonNames = new string[noofanimations];
-        AnimationEventNames = new string[noofanimations];
         if (noofanimations > 0) {
             float x =50;
             float y = 50;
             // With noofanimations at 3, buttons sit at y = 50, 110 and 170.
-            for (int i = 0; i < ButtonNames.Length; i++) {
+            for (int i = 0; i < noofanimations; i++) {
                 if (GUI.Button(new Rect(x, y, 80, 50), ButtonNames[i])) {
                     GetComponent<Animation>().CrossFade(AnimationEventNames[i]);
                 }
