@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds a URL and a derived name but the tap handler is empty, so tapping does nothing.
+/// Holds a URL and a derived name; tapping the object's collider opens webURL in the system browser.
 /// </summary>
 public class vccard : MonoBehaviour {
 
@@ -22,6 +22,6 @@ public class vccard : MonoBehaviour {
     }
 
     void OnMouseDown () {
-        
+        Application.OpenURL (webURL);
     }
 }
