@@ -28,8 +28,7 @@ public class districtdropdownlist : MonoBehaviour {
     /// </summary>
     public void districtlist(){
 
-         // The first entry is a prompt, so the first real district is at index 1; "Kanchipuram" is
-         // listed twice, giving two identical options.
+         // The first entry is a prompt, so the first real district is at index 1.
          tamilnadudistricts = new string[]{"Select District",
         "Ariyalur",
         "Chennai",
@@ -59,7 +58,6 @@ public class districtdropdownlist : MonoBehaviour {
         "Thoothukudi",
         "Tirunelveli",
         "Virudhunagar",
-        "Kanchipuram",
         "Tiruvallur",
         "Tiruvannamalai",
         "Vellore",
