@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Tap cycles 0 to 1 to 2 to 0: play with pause icon, stop with play icon, play again with pause
-/// icon.
+/// Tap cycles 0 to 1 to 2 to 1: play with pause icon, stop with play icon, play again with pause
+/// icon; 0 is only the state before the first tap.
 /// </summary>
 public class playMusic : MonoBehaviour {
 
@@ -42,7 +42,7 @@ public class playMusic : MonoBehaviour {
             baseObject.GetComponent<Renderer>().material.mainTexture = Playtexture;
         }
 	    else if (textureID == 2) {
-            textureID = 0;
+            textureID = 1;
             playAudio();
             baseObject.GetComponent<Renderer>().material.mainTexture = Pausetexture;
 	    }
