@@ -130,7 +130,7 @@ public class ScriptsTests
         Assert.Same(show.slides[0], shown.mainTexture);
         screen.SendMessage("Update");
         Assert.Same(show.slides[1], shown.mainTexture);
-        foreach (int frame in Enumerable.Range(0, 3)) screen.SendMessage("Update");
+        for (int frame = 0; frame < 3; frame++) screen.SendMessage("Update");
         Assert.Same(show.slides[0], shown.mainTexture);
     }
 
