@@ -36,6 +36,13 @@ Console.WriteLine($"statelist: India gives {lists.statedropdown.options.Count} o
 lists.statedropdown.value = lists.statedropdown.options.FindIndex(o => o.text == "Tamil Nadu");
 lists.districtlist();
 Console.WriteLine($"districtlist: Tamil Nadu gives {lists.districtdropdown.options.Count} options: {string.Join(", ", lists.districtdropdown.options.Select(o => o.text))}");
+lists.countrydropdown.options[0].text = "Nepal";
+lists.statelist();
+lists.districtlist();
+Console.WriteLine($"districtlist: after Nepal, {string.Join(", ", lists.districtdropdown.options.Select(o => o.text))}");
+lists.countrydropdown.options[0].text = "India";
+lists.statelist();
+Console.WriteLine($"statelist: back to India, the state caption reads {lists.statedropdown.captionText.text}");
 
 // playMusic: Start silences the button's audio; taps play, stop and play again.
 GameObject musicButton = new GameObject("MusicButton");
@@ -56,7 +63,6 @@ for (int tap = 1; tap <= 4; tap++) {
 
 // SlideShowObject: slide 0 at Start, then the next one every changeTime seconds, wrapping to 0.
 GameObject screen = new GameObject("Screen");
-screen.AddComponent<GUITexture>();
 Material shown = screen.AddComponent<MeshRenderer>().material;
 SlideShowObject slideShow = screen.AddComponent<SlideShowObject>();
 slideShow.slides = new[] { new Texture2D { name = "slide 0" }, new Texture2D { name = "slide 1" }, new Texture2D { name = "slide 2" } };

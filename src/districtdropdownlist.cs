@@ -148,8 +148,8 @@ public class districtdropdownlist : MonoBehaviour {
         // single placeholder.
         if (countryselected == "India"){
             
-            // The value index is not reset here, so it may point past the new list until the
-            // dropdown refreshes.
+            // The caption may still show another country's placeholder, so the shown value is
+            // refreshed once the states are in.
             statedropdown.options.Clear();
 
             for (int i = 0; i < indiastates.Length; i++) {
@@ -157,6 +157,7 @@ public class districtdropdownlist : MonoBehaviour {
                     text = indiastates [i]
                 });
             }
+            statedropdown.RefreshShownValue();
         }
         else{
             statedropdown.captionText.text = "State Not Specified";
@@ -164,6 +165,7 @@ public class districtdropdownlist : MonoBehaviour {
             statedropdown.options.Add (new Dropdown.OptionData () {
                 text = "State Not Specified"
             });
+            statedropdown.value = 0;
         }
     }
 }

@@ -1,9 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// Slides are written to the Renderer's material, so the object also needs a Renderer.
+/// Slides are written to the Renderer's material, so the object needs a Renderer.
 /// </summary>
-[RequireComponent(typeof(GUITexture))]
+[RequireComponent(typeof(Renderer))]
 public class SlideShowObject : MonoBehaviour
 {
 

@@ -74,7 +74,7 @@ public class ScriptsTests
     }
 
     [Fact]
-    public void Districtlist_fills_Tamil_Nadu_once_each_and_leaves_a_placeholder_for_the_prompt()
+    public void Districtlist_fills_Tamil_Nadu_once_each_and_leaves_a_placeholder_after_another_country()
     {
         districtdropdownlist lists = Lists("India");
         lists.statedropdown.value = Texts(lists.statedropdown).ToList().IndexOf("Tamil Nadu");
@@ -84,7 +84,8 @@ public class ScriptsTests
         Assert.Equal("Select District", districts[0]);
         Assert.Equal(districts.Length, districts.Distinct().Count());
 
-        lists.statedropdown.value = 0;
+        lists.countrydropdown.options[0].text = "Nepal";
+        lists.statelist();
         lists.districtlist();
         Assert.Equal(new[] { "District Not Specified" }, Texts(lists.districtdropdown));
         Assert.Equal("District Not Specified", lists.districtdropdown.captionText.text);

@@ -85,8 +85,6 @@ namespace UnityEngine
 
     public class MeshRenderer : Renderer { }
 
-    public class GUITexture : Component { }
-
     public class Material
     {
         public Texture mainTexture;
@@ -192,5 +190,7 @@ namespace UnityEngine.UI
         public List<OptionData> options = new List<OptionData>();
         public int value;
         public Text captionText = new Text();
+
+        public void RefreshShownValue() => captionText.text = options[value].text;
     }
 }
