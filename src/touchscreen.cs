@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 public class touchscreen : MonoBehaviour {
-    public touchscreen() {
-    }
     private void Start() {
 	    
 	}
