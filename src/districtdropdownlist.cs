@@ -66,7 +66,7 @@ public class districtdropdownlist : MonoBehaviour {
 
         // Reads the visible label of the selected option, so the match depends on the exact text
         // "Tamil Nadu" in the state list.
-        string stateselected = statedropdown.options [statedropdown.value].text.ToString();
+        string stateselected = statedropdown.options [statedropdown.value].text;
 
 
             if (stateselected == "Tamil Nadu"){
@@ -139,7 +139,7 @@ public class districtdropdownlist : MonoBehaviour {
         };
 
         // Throws if the country dropdown has no options, since value 0 then indexes an empty list.
-        string countryselected = countrydropdown.options [countrydropdown.value].text.ToString();
+        string countryselected = countrydropdown.options [countrydropdown.value].text;
 
         Debug.Log (countryselected);
            
