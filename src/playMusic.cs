@@ -50,7 +50,7 @@ public class playMusic : MonoBehaviour {
 
     void stopAudio () {
 
-        // Searches this object and its children, including disabled ones is off by default, so
+        // Searches this object and its children; including inactive ones is off by default, so
         // inactive children's sources are skipped.
         AudioSource[] allaudio = this.GetComponentsInChildren<AudioSource>();
         
